@@ -1,0 +1,1 @@
+CREATE TABLE MFTransaction (MembID INTEGER, FundID INTEGER, FolioNo TEXT, TranDate TEXT, Units NUMERIC);
