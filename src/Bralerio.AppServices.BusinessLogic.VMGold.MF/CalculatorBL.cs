@@ -13,7 +13,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         public decimal GetAvailableUnits(int membID, int fundID, DateTime endDate, string folioNo)
         {
             return Convert.ToDecimal(dataLibrary.ExecuteScalar("SELECT COALESCE(SUM(Units), 0) FROM MFTransaction WHERE MembID = @0 AND FundID = @1 AND TranDate <= @2 AND FolioNo = @3",
-                membID, fundID, endDate.ToString("yyyy-MM-dd"), folioNo));
+                membID, fundID, endDate, folioNo));
         }
 
         public decimal CalculatePurchaseUnits(decimal unit, decimal amount, decimal nav, decimal entryLoad)
