@@ -30,8 +30,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 
         public double CalculateSIPReturn(double investmentAmount, double interestrate, double noofInstallments)
         {
-            double i = interestrate / 12 / 100;
-            return investmentAmount * (Math.Pow(1 + i, noofInstallments) - 1) / i * (1 + i);
+            double monthlyRate = interestrate / 12 / 100;
+            return investmentAmount * (Math.Pow(1 + monthlyRate, noofInstallments) - 1) / monthlyRate * (1 + monthlyRate);
         }
     }
 }
